@@ -78,11 +78,12 @@ Image: Logo.png";
         }
 
         [Fact]
-        public void UnusedViewsKeepsViewsOnSheetsTemplatesAndParentsAndNeedsASheet()
+        public void UnusedViewsKeepsViewsAndLegendsOnSheetsTemplatesAndParentsAndNeedsASheet()
         {
             var purge = Purge(Model, "OK_Btn", "unusedViewsBox");
             Assert.Equal("The Purge: Success! 2 elements were purged" + Environment.NewLine, purge.output);
             Assert.Equal(new[] { "Level 1", "Level 2", "Plan Template" }.Concat(Sheets).Concat(Links), purge.left);
+            Assert.Equal(new[] { "Key", "A101", "Key on A101" }, Purge("Legend: Key\nLegend: Notes\nSheet: A101 > Key", "OK_Btn", "unusedViewsBox").left);
 
             string withoutSheets = "View: Level 1\nView: Section A";
             purge = Purge(withoutSheets, "OK_Btn", "unusedViewsBox");

@@ -288,16 +288,19 @@ namespace DeleteAllViews
             // view, so the choice of sheet does not matter.
             ViewSheet sheet = null; sheet = (ViewSheet)sheetCollector.FirstElement();
 
+            // Views already shown in a viewport; a placed legend can still be added to a sheet.
+            List<ElementId> placedViewIds = new FilteredElementCollector(curDoc).OfClass(typeof(Viewport)).Cast<Viewport>().Select(viewport => viewport.ViewId).ToList();
+
             List<Element> unusedViewCollector = new List<Element>();
             foreach (View view in viewCollector)
             {
                 //skip template views
                 if (!view.IsTemplate)
                 {
-                    // A view that can still be placed on a sheet is not on any sheet yet, so it
-                    // counts as unused. Views with dependents are kept so that deleting the parent
+                    // A view that can still be placed on a sheet and is in no viewport counts as
+                    // unused. Views with dependents are kept so that deleting the parent
                     // does not also remove its dependent views.
-                    if (view.GetDependentViewIds().Count() == 0 && Viewport.CanAddViewToSheet(curDoc, sheet.Id, view.Id))
+                    if (view.GetDependentViewIds().Count() == 0 && Viewport.CanAddViewToSheet(curDoc, sheet.Id, view.Id) && !placedViewIds.Contains(view.Id))
                     {
                         unusedViewCollector.Add(view);
                     }

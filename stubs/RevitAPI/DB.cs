@@ -32,7 +32,7 @@ namespace Autodesk.Revit.DB
 {
     public enum BuiltInCategory { OST_Views, OST_Sheets, OST_RvtLinks, OST_RasterImages }
 
-    public enum ViewType { FloorPlan, DrawingSheet }
+    public enum ViewType { FloorPlan, DrawingSheet, Legend }
 
     public class ElementId
     {
@@ -76,8 +76,12 @@ namespace Autodesk.Revit.DB
     // Owners: the sheet it sits on, then the view it shows.
     public class Viewport : Element
     {
+        public ElementId ViewId => Owners[1];
+
+        // A legend can be placed on any number of sheets; any other view on one sheet only.
         public static bool CanAddViewToSheet(Document document, ElementId viewSheetId, ElementId viewId) =>
-            !document.Elements.OfType<Viewport>().Any(v => v.Owners[1].Equals(viewId));
+            document.Elements.OfType<View>().First(v => v.Id.Equals(viewId)).ViewType == ViewType.Legend
+            || !document.Elements.OfType<Viewport>().Any(v => v.ViewId.Equals(viewId));
     }
 
     public class RevitLinkInstance : Element { }
@@ -108,6 +112,9 @@ namespace Autodesk.Revit.DB
                 {
                     case "View":
                         Add(new View(), name, BuiltInCategory.OST_Views, namedIds);
+                        break;
+                    case "Legend":
+                        Add(new View { ViewType = ViewType.Legend }, name, BuiltInCategory.OST_Views);
                         break;
                     case "Template":
                         Add(new View { IsTemplate = true }, name, BuiltInCategory.OST_Views);
