@@ -73,7 +73,7 @@ Image: Logo.png";
         {
             var purge = Purge(Model, "OK_Btn", "viewsBox");
             Assert.Equal(Result.Succeeded, purge.result);
-            Assert.Equal("The Purge: Success! 5 elements were purged" + Environment.NewLine, purge.output);
+            Assert.Equal("The Purge: Success! 4 elements were purged" + Environment.NewLine, purge.output);
             Assert.Equal(new[] { "A101", "A102" }.Concat(Links), purge.left);
         }
 

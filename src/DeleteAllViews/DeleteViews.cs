@@ -52,8 +52,8 @@ namespace DeleteAllViews
                         {
                             ids.Add(item);
                             // delNum counts every id collected, and the same id is counted again
-                            // when two boxes select it (for example, views and unused views). The
-                            // final message can therefore report more than were actually deleted.
+                            // when two boxes select it (for example, views and unused views). Each
+                            // id skipped at deletion below is taken off again.
                             delNum = delNum + 1;
                         }
                     }
@@ -130,7 +130,7 @@ namespace DeleteAllViews
 
                             // Each id is deleted separately because deleting one element can
                             // already remove another in the list. The later Delete call then
-                            // throws ArgumentException, and that id is skipped.
+                            // throws ArgumentException, and that id is skipped and not counted.
                             foreach (var elem in new List<ElementId>(colIds))
                             {
                                 try
@@ -139,6 +139,7 @@ namespace DeleteAllViews
                                 }
                                 catch (Autodesk.Revit.Exceptions.ArgumentException)
                                 {
+                                    delNum = delNum - 1;
                                     continue;
                                 }
                             }
