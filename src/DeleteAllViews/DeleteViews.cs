@@ -189,7 +189,7 @@ namespace DeleteAllViews
 
         public List<ElementId> UnusedViewsId(Document doc)
         {
-            List<Element> viewCollector = FindUnuesdViews(doc);    
+            List<Element> viewCollector = FindUnusedViews(doc);    
             List<ElementId> unusedViewsIds = new List<ElementId>();
             if (viewCollector == null)
             {
@@ -220,7 +220,7 @@ namespace DeleteAllViews
         public List<ElementId> UnusedSheetsId(Document doc)
         {
             var sheetsCollector = new FilteredElementCollector(doc).OfClass(typeof(ViewSheet));
-            List<ElementId> unusedsheetIds = new List<ElementId>();
+            List<ElementId> unusedSheetIds = new List<ElementId>();
             foreach (ViewSheet viewSheet in sheetsCollector)
             {
                 // A sheet with no viewports counts as unused, even if it holds schedules or other
@@ -228,10 +228,10 @@ namespace DeleteAllViews
                 if (viewSheet.GetAllViewports().Count == 0)
                 {
                     ElementId item = viewSheet.Id;
-                    unusedsheetIds.Add(item);
+                    unusedSheetIds.Add(item);
                 }
             }
-            return unusedsheetIds;
+            return unusedSheetIds;
         }
 
 
@@ -271,7 +271,7 @@ namespace DeleteAllViews
             return rasterIds;
         }
 
-        private List<Element> FindUnuesdViews(Document curDoc)
+        private List<Element> FindUnusedViews(Document curDoc)
         {
             FilteredElementCollector viewCollector = new FilteredElementCollector(curDoc);
             viewCollector.OfCategory(BuiltInCategory.OST_Views);
