@@ -112,8 +112,7 @@ namespace DeleteAllViews
                         }
                     }
 
-                    var colIds = ids as ICollection<ElementId>;
-                    count = colIds.Count();
+                    count = ids.Count;
 
                     // Nothing is deleted and no transaction is opened when the chosen boxes match
                     // no elements. The user then sees the generic error dialog, but the command
@@ -126,12 +125,12 @@ namespace DeleteAllViews
                             // Transactions are started here rather than by Revit because the
                             // command is marked TransactionMode.Manual; any model change outside a
                             // started transaction throws.
-                            transaction.Start(String.Format("Delete", count));
+                            transaction.Start("Delete");
 
                             // Each id is deleted separately because deleting one element can
                             // already remove another in the list. The later Delete call then
                             // throws ArgumentException, and that id is skipped and not counted.
-                            foreach (var elem in new List<ElementId>(colIds))
+                            foreach (var elem in ids)
                             {
                                 try
                                 {
@@ -287,7 +286,7 @@ namespace DeleteAllViews
             }
             // Any one sheet serves as the probe for CanAddViewToSheet; the answer depends on the
             // view, so the choice of sheet does not matter.
-            ViewSheet sheet = null; sheet = (ViewSheet)sheetCollector.FirstElement();
+            ViewSheet sheet = (ViewSheet)sheetCollector.FirstElement();
 
             // Views already shown in a viewport; a placed legend can still be added to a sheet.
             List<ElementId> placedViewIds = new FilteredElementCollector(curDoc).OfClass(typeof(Viewport)).Cast<Viewport>().Select(viewport => viewport.ViewId).ToList();
